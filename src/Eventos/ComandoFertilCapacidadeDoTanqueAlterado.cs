@@ -1,0 +1,98 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
+using System.Diagnostics;
+using System.Runtime.Serialization;
+using PropertyChanged;
+using Solribex.Maquina.Cadastro.DominioControlador.Mensagens;
+using Solribex.Maquina.Mensagens.ModuloControlador.DispositivosControlando.Dados;
+
+namespace Solribex.Maquina.Controladores.Mensagens.Fertil.Eventos
+{
+    
+    [Serializable]
+    public sealed class ComandoFertilCapacidadeDoTanqueAlterado : EventoDispositivoControlando, INotifyPropertyChanged
+    {
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private float _quantidadeProduto;
+        [NonSerialized]
+        private PropertyChangedEventHandler _propertyChanged;
+
+        #region Constructor(s)
+
+        public ComandoFertilCapacidadeDoTanqueAlterado(IdentidadeDispositivoControlando identidade,
+            float quantidadeProduto) : base(identidade)
+        {
+            QuantidadeProduto = quantidadeProduto;
+        }
+
+        public ComandoFertilCapacidadeDoTanqueAlterado()
+        {
+            QuantidadeProduto = 0;
+        }
+
+        #endregion
+
+        #region Private Constructor(s)
+
+        private ComandoFertilCapacidadeDoTanqueAlterado(SerializationInfo info,
+            StreamingContext context) : base(info, context)
+        {
+            QuantidadeProduto = info.GetSingle(nameof(QuantidadeProduto));
+        }
+
+        #endregion
+        [Display(Name = "QuantidadeProduto")]
+        public float QuantidadeProduto
+        {
+            get => _quantidadeProduto;
+            set {
+                if (_quantidadeProduto == value) return;
+                _quantidadeProduto = value;
+                this.RaisePropertyChanged(new PropertyChangedEventArgs("QuantidadeProduto"));
+            }
+        }
+
+
+        #region Protected Method(s)
+
+        protected override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue(nameof(QuantidadeProduto), QuantidadeProduto);
+        }
+        #endregion
+
+        [GeneratedCode("PropertyChanged.Fody", "4.1.0.0")]
+        public event PropertyChangedEventHandler PropertyChanged
+        {
+            add {
+                PropertyChangedEventHandler original, combined;
+                do
+                {
+                    original = this._propertyChanged;
+                    combined = (PropertyChangedEventHandler) Delegate.Combine(original, value);
+                } while (!ReferenceEquals(System.Threading.Interlocked.CompareExchange(ref this._propertyChanged, combined, original), original));
+            }
+            remove {
+                PropertyChangedEventHandler original, combined;
+                do
+                {
+                    original = this._propertyChanged;
+                    combined = (PropertyChangedEventHandler) Delegate.Remove(original, value);
+                } while (!ReferenceEquals(System.Threading.Interlocked.CompareExchange(ref this._propertyChanged, combined, original), original));
+            }
+        }
+
+        [GeneratedCode("PropertyChanged.Fody", "4.1.0.0")]
+        [DebuggerNonUserCode]
+        private void RaisePropertyChanged(PropertyChangedEventArgs eventArgs)
+        {
+            PropertyChangedEventHandler propertyChanged = _propertyChanged;
+            if (propertyChanged != null)
+                propertyChanged(this, eventArgs);
+        }
+    }
+}
