@@ -7,6 +7,7 @@ namespace Solribex.Maquina.Controladores.Mensagens.Fertil;
 /// setter raises PropertyChanged only when the stored value actually changes.
 /// </summary>
 [Serializable]
+[DoNotNotify]
 public abstract class ComandoFertil : ISerializable, INotifyPropertyChanged
 {
     [DebuggerBrowsable(DebuggerBrowsableState.Never)] private float doseProduto1;

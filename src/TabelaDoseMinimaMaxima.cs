@@ -10,6 +10,7 @@ using Solribex.Mathematics.Model.Dimensions.Speed;
 namespace Solribex.Maquina.Controladores.Mensagens.Fertil
 {
     [Serializable]
+    [DoNotNotify]
     public class TabelaDoseMinimaMaxima : Cloneable<TabelaDoseMinimaMaxima>, ICloneable, ISerializable, IEquatable<TabelaDoseMinimaMaxima>, INotifyPropertyChanged
     {
         #region Constructor(s)

@@ -15,7 +15,7 @@ namespace Solribex.Maquina.Controladores.Mensagens.Fertil.ControlandoFertilIsoBu
         /// <summary>
         /// The dose and its variable-rate column map to product 1 in ComandoFertil.
         /// </summary>
-        public ComandoFertilIsoBus(float dose, bool taxaVariada, TaxaVariadaColuna taxaVariadaColunaP1) : base(dose, taxaVariada, taxaVariadaColunaP1)
+        public ComandoFertilIsoBus(float dose, bool taxaVariada, TaxaVariadaColuna taxaVariadaColunaP1) : base(dose, taxaVariadaColunaP1: taxaVariadaColunaP1)
         {
 
         }

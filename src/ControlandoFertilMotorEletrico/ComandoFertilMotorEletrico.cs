@@ -15,7 +15,7 @@ namespace Solribex.Maquina.Controladores.Mensagens.Fertil.ControlandoFertilMotor
         /// <summary>
         /// The single dose and its column map to product 1 in ComandoFertil.
         /// </summary>
-        public ComandoFertilMotorEletrico(float dose, bool taxaVariada, TaxaVariadaColuna taxaVariadaColunaP1) : base(dose, taxaVariada, taxaVariadaColunaP1)
+        public ComandoFertilMotorEletrico(float dose, bool taxaVariada, TaxaVariadaColuna taxaVariadaColunaP1) : base(dose, taxaVariadaColunaP1: taxaVariadaColunaP1)
         {
 
         }

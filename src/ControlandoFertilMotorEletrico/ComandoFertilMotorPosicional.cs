@@ -11,18 +11,18 @@ sealed public class
         ICloneable
 {
     /// <summary>
-    /// Sets only the first product's dose; every column stays Off.
+    /// Sets only the first product's dose; every column stays Nenhum.
     /// </summary>
     public ComandoFertilMotorPosicional(float dose)
     :
-        base(dose,0,0,TaxaVariadaColuna.Off,TaxaVariadaColuna.Off,TaxaVariadaColuna.Off)
+        base(dose,0,0,TaxaVariadaColuna.Nenhum,TaxaVariadaColuna.Nenhum,TaxaVariadaColuna.Nenhum)
     {
 
     }
 
     public ComandoFertilMotorPosicional(TaxaVariadaColuna taxaVariadaColunaP1)
     :
-        base(0,0,0,taxaVariadaColunaP1, TaxaVariadaColuna.Off,TaxaVariadaColuna.Off)
+        base(0,0,0,taxaVariadaColunaP1, TaxaVariadaColuna.Nenhum,TaxaVariadaColuna.Nenhum)
     {
 
     }
@@ -41,7 +41,7 @@ sealed public class
     public ComandoFertilMotorPosicional Clone()
     {
         // Only DoseProduto1 and TaxaVariadaColunaP1 are copied; the other doses come back as zero
-        // and the other columns as Off.
+        // and the other columns as Nenhum.
         ComandoFertilMotorPosicional w=new (DoseProduto1);
         w.TaxaVariadaColunaP1=TaxaVariadaColunaP1;
         return w;

@@ -13,10 +13,10 @@ namespace Solribex.Maquina.Controladores.Mensagens.Fertil.ControlandoFertilMotor
         #region .: Construtors :.
 
         /// <summary>
-        /// The variable-rate flag and column are forwarded as given. This class does not force them
-        /// off.
+        /// The column is forwarded as given and TaxaVariada follows from it. This class does not
+        /// force it off.
         /// </summary>
-        public ComandoFertilMotorEletricoTaxaFixa(float dose, bool taxaVariada, TaxaVariadaColuna taxaVariadaColunaP1) : base(dose, taxaVariada, taxaVariadaColunaP1)
+        public ComandoFertilMotorEletricoTaxaFixa(float dose, bool taxaVariada, TaxaVariadaColuna taxaVariadaColunaP1) : base(dose, taxaVariadaColunaP1: taxaVariadaColunaP1)
         {
 
         }

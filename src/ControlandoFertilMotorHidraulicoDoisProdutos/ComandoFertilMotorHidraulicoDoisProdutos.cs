@@ -16,7 +16,7 @@ namespace Solribex.Maquina.Controladores.Mensagens.Fertil.ControlandoFertilMotor
         /// <summary>
         /// Product 1 and product 2 each pair a dose with the column of the same number.
         /// </summary>
-        public ComandoFertilMotorHidraulicoDoisProdutos(float doseProduto1, float doseProduto2, bool taxaVariada, TaxaVariadaColuna taxaVariadaColunaP1, TaxaVariadaColuna taxaVariadaColunaP2) : base(doseProduto1, doseProduto2, taxaVariada, taxaVariadaColunaP1, taxaVariadaColunaP2)
+        public ComandoFertilMotorHidraulicoDoisProdutos(float doseProduto1, float doseProduto2, bool taxaVariada, TaxaVariadaColuna taxaVariadaColunaP1, TaxaVariadaColuna taxaVariadaColunaP2) : base(doseProduto1, doseProduto2, taxaVariadaColunaP1: taxaVariadaColunaP1, taxaVariadaColunaP2: taxaVariadaColunaP2)
         {
 
         }

@@ -17,7 +17,7 @@ namespace Solribex.Maquina.Controladores.Mensagens.Fertil.ControlandoFertilMotor
         /// Doses and columns are paired by product number. doseProduto2 goes with
         /// taxaVariadaColunaP2, and so on.
         /// </summary>
-        public ComandoFertilMotorHidraulicoTresProdutos(float doseProduto1, float doseProduto2, float doseProduto3, bool taxaVariada, TaxaVariadaColuna taxaVariadaColunaP1, TaxaVariadaColuna taxaVariadaColunaP2, TaxaVariadaColuna taxaVariadaColunaP3) : base(doseProduto1, doseProduto2, doseProduto3, taxaVariada, taxaVariadaColunaP1, taxaVariadaColunaP2, taxaVariadaColunaP3)
+        public ComandoFertilMotorHidraulicoTresProdutos(float doseProduto1, float doseProduto2, float doseProduto3, bool taxaVariada, TaxaVariadaColuna taxaVariadaColunaP1, TaxaVariadaColuna taxaVariadaColunaP2, TaxaVariadaColuna taxaVariadaColunaP3) : base(doseProduto1, doseProduto2, doseProduto3, taxaVariadaColunaP1, taxaVariadaColunaP2, taxaVariadaColunaP3)
         {
 
         }

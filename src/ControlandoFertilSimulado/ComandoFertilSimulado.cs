@@ -13,7 +13,7 @@ namespace Solribex.Maquina.Controladores.Mensagens.Fertil.ControlandoFertilSimul
     {
         #region .: Construtors :.
 
-        public ComandoFertilSimulado(float dose, bool taxaVariada, TaxaVariadaColuna taxaVariadaColunaP1) : base(dose, taxaVariada, taxaVariadaColunaP1)
+        public ComandoFertilSimulado(float dose, bool taxaVariada, TaxaVariadaColuna taxaVariadaColunaP1) : base(dose, taxaVariadaColunaP1: taxaVariadaColunaP1)
         {
 
         }

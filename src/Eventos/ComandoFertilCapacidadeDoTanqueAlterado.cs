@@ -13,6 +13,7 @@ namespace Solribex.Maquina.Controladores.Mensagens.Fertil.Eventos
 {
     
     [Serializable]
+    [DoNotNotify]
     public sealed class ComandoFertilCapacidadeDoTanqueAlterado : EventoDispositivoControlando, INotifyPropertyChanged
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
