@@ -70,6 +70,7 @@ namespace Solribex.Maquina.Controladores.Mensagens.Fertil
         {
             Secao = info.GetInt32("Secao");
             RpmMaximo = info.GetSingle("RpmMaximo");
+            TempoParaMotorRodar = info.GetValue<Second>("TempoParaMotorRodar");
             EnumProduto = (EnumProduto)info.GetByte("EnumProduto");
             IniciarTeste = info.GetBoolean("IniciarTeste");
         }

@@ -40,10 +40,9 @@ namespace Solribex.Maquina.Controladores.Mensagens.Fertil.Eventos
         private ObterTabelaDoseMinimaMaximaAlterado(SerializationInfo info, StreamingContext context) : base(info,
             context)
         {
-            // Velocidade and Dose are rebuilt from plain float values, not read back as their unit
-            // types.
-            Velocidade = new KilometrePerHour(info.GetSingle(nameof(Velocidade)));
-            Dose = new Kilogram(info.GetSingle(nameof(Dose)));
+            // Velocidade and Dose are read back as the unit types that GetObjectData writes.
+            Velocidade = info.GetValue<KilometrePerHour>(nameof(Velocidade));
+            Dose = info.GetValue<Kilogram>(nameof(Dose));
             var enumProduto = info.GetByte(nameof(EnumProduto));
             EnumProduto = (EnumProduto)enumProduto;
         }
