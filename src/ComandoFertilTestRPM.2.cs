@@ -89,7 +89,7 @@ namespace Solribex.Maquina.Controladores.Mensagens.Fertil
         [Display(Name = "TempoParaMotorRodar")]
         public Second TempoParaMotorRodar { get; set; }
 
-        [Display(Name = "Rpm Maximo")]
+        [Display(Name = "EnumProduto")]
         public EnumProduto EnumProduto { get; set; }
 
         [Display(Name = "IniciarTeste")]

@@ -47,7 +47,7 @@ public sealed class ComandoFertilTestRpm : RequisicaoDispositivoControlando, Com
     [Display(Name = nameof(TempoParaMotorRodar))]
     public Second TempoParaMotorRodar { get; set; }
 
-    [Display(Name = "Rpm Maximo")]
+    [Display(Name = nameof(EnumProduto))]
     public EnumProduto EnumProduto { get; set; }
 
     protected override void GetObjectData(SerializationInfo info, StreamingContext context)

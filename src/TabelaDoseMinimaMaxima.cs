@@ -134,7 +134,7 @@ namespace Solribex.Maquina.Controladores.Mensagens.Fertil
             return ReferenceEquals(this, obj) || obj is TabelaDoseMinimaMaxima other && Equals(other);
         }
 
-        public override int GetHashCode() => HashCode.Combine(Velocidade, RpmMaximo, DoseMaximo, RpmMinimo, DoseMinimo);
+        public override int GetHashCode() => HashCode.Combine(Velocidade, Calibrado);
 
         public void GetObjectData(SerializationInfo info, StreamingContext context)
         {

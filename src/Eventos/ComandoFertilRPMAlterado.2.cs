@@ -61,7 +61,7 @@ namespace Solribex.Maquina.Controladores.Mensagens.Fertil.Eventos
         [Display(Name = "Rpm Maximo")]
         public float RpmMaximo { get; set; }
 
-        [Display(Name = "Rpm Maximo")]
+        [Display(Name = "EnumProduto")]
         public EnumProduto EnumProduto { get; set; }
 
         [Display(Name = "IniciarTeste")]

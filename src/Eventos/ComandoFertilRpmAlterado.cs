@@ -66,7 +66,7 @@ namespace Solribex.Maquina.Controladores.Mensagens.Fertil.Eventos
 
         [Display(Name = "TempoParaMotorRodar")]
         public Second TempoParaMotorRodar { get; set; }
-        [Display(Name = "Rpm Maximo")]
+        [Display(Name = "EnumProduto")]
         public EnumProduto EnumProduto { get; set; }
         #endregion
 
