@@ -13,9 +13,9 @@ public abstract class ComandoFertil : ISerializable, INotifyPropertyChanged
     [DebuggerBrowsable(DebuggerBrowsableState.Never)] private float doseProduto1;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)] private float doseProduto2;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)] private float doseProduto3;
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)] private TaxaVariadaColuna variavelCoulnaP1;
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)] private TaxaVariadaColuna variavelCoulnaP2;
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)] private TaxaVariadaColuna variavelCoulnaP3;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)] private TaxaVariadaColuna taxaVariadaColunaP1;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)] private TaxaVariadaColuna taxaVariadaColunaP2;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)] private TaxaVariadaColuna taxaVariadaColunaP3;
     
     protected   ComandoFertil(float doseProduto1 = 0f, float doseProduto2 = 0f, float doseProduto3 = 0f, TaxaVariadaColuna taxaVariadaColunaP1 = TaxaVariadaColuna.Nenhum, TaxaVariadaColuna taxaVariadaColunaP2 = TaxaVariadaColuna.Nenhum, TaxaVariadaColuna taxaVariadaColunaP3 = TaxaVariadaColuna.Nenhum)
     {
@@ -104,17 +104,17 @@ public abstract class ComandoFertil : ISerializable, INotifyPropertyChanged
     [Display(Name = nameof(TaxaVariadaColunaP1))]
     public TaxaVariadaColuna TaxaVariadaColunaP1
     {
-        get => variavelCoulnaP1;
+        get => taxaVariadaColunaP1;
         set
         {
             // The same early return keeps repeated assignments of one column from raising any
             // event.
-            if (variavelCoulnaP1 == value)
+            if (taxaVariadaColunaP1 == value)
             {
                 return;
             }
 
-            variavelCoulnaP1 = value;
+            taxaVariadaColunaP1 = value;
             // TaxaVariada is derived from the columns, so its change is announced together with
             // the column's own.
             RaisePropertyChanged(PropertyChangeArgs.TaxaVariada);
@@ -124,15 +124,15 @@ public abstract class ComandoFertil : ISerializable, INotifyPropertyChanged
     [Display(Name = nameof(TaxaVariadaColunaP2))]
     public TaxaVariadaColuna TaxaVariadaColunaP2
     {
-        get => variavelCoulnaP2;
+        get => taxaVariadaColunaP2;
         set
         {
-            if (variavelCoulnaP2 == value)
+            if (taxaVariadaColunaP2 == value)
             {
                 return;
             }
 
-            variavelCoulnaP2 = value;
+            taxaVariadaColunaP2 = value;
             RaisePropertyChanged(PropertyChangeArgs.TaxaVariada);
             RaisePropertyChanged(PropertyChangeArgs.TaxaVariadaColunaP2);
         }
@@ -140,15 +140,15 @@ public abstract class ComandoFertil : ISerializable, INotifyPropertyChanged
     [Display(Name = nameof(TaxaVariadaColunaP3))]
     public TaxaVariadaColuna TaxaVariadaColunaP3
     {
-        get => variavelCoulnaP3;
+        get => taxaVariadaColunaP3;
         set
         {
-            if (variavelCoulnaP3 == value)
+            if (taxaVariadaColunaP3 == value)
             {
                 return;
             }
 
-            variavelCoulnaP3 = value;
+            taxaVariadaColunaP3 = value;
             RaisePropertyChanged(PropertyChangeArgs.TaxaVariada);
             RaisePropertyChanged(PropertyChangeArgs.TaxaVariadaColunaP3);
         }
