@@ -1,6 +1,4 @@
 using System;
-using System.CodeDom.Compiler;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Runtime.Serialization;
@@ -42,7 +40,7 @@ namespace Solribex.Maquina.Controladores.Mensagens.Fertil
 
         protected TabelaDoseMinimaMaxima(SerializationInfo info, StreamingContext context)
         {
-            Solribex.Validation.Requires.NotNull(info, "info");
+            Requires.NotNull(info, nameof(info));
             Velocidade = info.GetNotNullValue<KilometrePerHour>(nameof(Velocidade));
             RpmMaximo = info.GetSingle(nameof(RpmMaximo));
             DoseMaximo = info.GetSingle(nameof(DoseMaximo));
@@ -138,7 +136,7 @@ namespace Solribex.Maquina.Controladores.Mensagens.Fertil
 
         public void GetObjectData(SerializationInfo info, StreamingContext context)
         {
-            Solribex.Validation.Requires.NotNull(info, "info");
+            Requires.NotNull(info, nameof(info));
             info.AddValue(nameof(Velocidade), Velocidade);
             info.AddValue(nameof(RpmMaximo), RpmMaximo);
             info.AddValue(nameof(DoseMaximo), DoseMaximo);
@@ -162,37 +160,10 @@ namespace Solribex.Maquina.Controladores.Mensagens.Fertil
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private bool _calibrado;
 
-        [GeneratedCode("PropertyChanged.Fody", "4.1.0.0")]
-        [DebuggerNonUserCode]
-        protected void RaisePropertyChanged(PropertyChangedEventArgs eventArgs)
-        {
-            PropertyChangedEventHandler propertyChanged = _propertyChanged;
-            if (propertyChanged != null)
-                propertyChanged(this, eventArgs);
-        }
-        [NonSerialized]
-        private PropertyChangedEventHandler _propertyChanged;
+        protected void RaisePropertyChanged(PropertyChangedEventArgs eventArgs) => PropertyChanged?.Invoke(this, eventArgs);
 
-        [GeneratedCode("PropertyChanged.Fody", "4.1.0.0")]
-        public event PropertyChangedEventHandler PropertyChanged
-        {
-            add {
-                PropertyChangedEventHandler original, combined;
-                do
-                {
-                    original = this._propertyChanged;
-                    combined = (PropertyChangedEventHandler) Delegate.Combine(original, value);
-                } while (!ReferenceEquals(System.Threading.Interlocked.CompareExchange(ref this._propertyChanged, combined, original), original));
-            }
-            remove {
-                PropertyChangedEventHandler original, combined;
-                do
-                {
-                    original = this._propertyChanged;
-                    combined = (PropertyChangedEventHandler) Delegate.Remove(original, value);
-                } while (!ReferenceEquals(System.Threading.Interlocked.CompareExchange(ref this._propertyChanged, combined, original), original));
-            }
-        }
+        [field: NonSerialized]
+        public event PropertyChangedEventHandler PropertyChanged;
         #endregion
     }
 }

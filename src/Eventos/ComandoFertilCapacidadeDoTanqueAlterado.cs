@@ -1,6 +1,4 @@
 using System;
-using System.CodeDom.Compiler;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Diagnostics;
@@ -18,8 +16,6 @@ namespace Solribex.Maquina.Controladores.Mensagens.Fertil.Eventos
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private float _quantidadeProduto;
-        [NonSerialized]
-        private PropertyChangedEventHandler _propertyChanged;
 
         #region Constructor(s)
 
@@ -66,34 +62,9 @@ namespace Solribex.Maquina.Controladores.Mensagens.Fertil.Eventos
         }
         #endregion
 
-        [GeneratedCode("PropertyChanged.Fody", "4.1.0.0")]
-        public event PropertyChangedEventHandler PropertyChanged
-        {
-            add {
-                PropertyChangedEventHandler original, combined;
-                do
-                {
-                    original = this._propertyChanged;
-                    combined = (PropertyChangedEventHandler) Delegate.Combine(original, value);
-                } while (!ReferenceEquals(System.Threading.Interlocked.CompareExchange(ref this._propertyChanged, combined, original), original));
-            }
-            remove {
-                PropertyChangedEventHandler original, combined;
-                do
-                {
-                    original = this._propertyChanged;
-                    combined = (PropertyChangedEventHandler) Delegate.Remove(original, value);
-                } while (!ReferenceEquals(System.Threading.Interlocked.CompareExchange(ref this._propertyChanged, combined, original), original));
-            }
-        }
+        [field: NonSerialized]
+        public event PropertyChangedEventHandler PropertyChanged;
 
-        [GeneratedCode("PropertyChanged.Fody", "4.1.0.0")]
-        [DebuggerNonUserCode]
-        private void RaisePropertyChanged(PropertyChangedEventArgs eventArgs)
-        {
-            PropertyChangedEventHandler propertyChanged = _propertyChanged;
-            if (propertyChanged != null)
-                propertyChanged(this, eventArgs);
-        }
+        private void RaisePropertyChanged(PropertyChangedEventArgs eventArgs) => PropertyChanged?.Invoke(this, eventArgs);
     }
 }
