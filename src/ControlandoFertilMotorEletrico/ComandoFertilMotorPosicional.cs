@@ -3,12 +3,7 @@ using System.Runtime.Serialization;
 
 namespace Solribex.Maquina.Controladores.Mensagens.Fertil.ControlandoFertilMotorEletrico;
 [Serializable]
-sealed public class
-        ComandoFertilMotorPosicional
-    :
-        ComandoFertil,
-        Cloneable<ComandoFertilMotorPosicional>,
-        ICloneable
+public sealed class ComandoFertilMotorPosicional : ComandoFertil, Cloneable<ComandoFertilMotorPosicional>, ICloneable
 {
     /// <summary>
     /// Sets only the first product's dose; every column stays Nenhum.
@@ -42,9 +37,7 @@ sealed public class
     {
         // Only DoseProduto1 and TaxaVariadaColunaP1 are copied; the other doses come back as zero
         // and the other columns as Nenhum.
-        ComandoFertilMotorPosicional w=new (DoseProduto1);
-        w.TaxaVariadaColunaP1=TaxaVariadaColunaP1;
-        return w;
+        return new ComandoFertilMotorPosicional(DoseProduto1) { TaxaVariadaColunaP1 = TaxaVariadaColunaP1 };
     }
 
     object ICloneable.Clone()

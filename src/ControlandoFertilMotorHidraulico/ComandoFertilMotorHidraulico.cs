@@ -10,17 +10,17 @@ namespace Solribex.Maquina.Controladores.Mensagens.Fertil.ControlandoFertilMotor
         #region Constructor(s)
 
         /// <summary>
-        /// The dose goes in the base's first argument, and every other argument is 0.
+        /// The dose goes in the base's first argument; the other doses are 0 and every column Nenhum.
         /// </summary>
-        public ComandoFertilMotorHidraulico(float dose) : base(dose, 0, 0, 0, 0, 0)
+        public ComandoFertilMotorHidraulico(float dose) : base(dose, 0, 0, TaxaVariadaColuna.Nenhum, TaxaVariadaColuna.Nenhum, TaxaVariadaColuna.Nenhum)
         {
         }
 
         /// <summary>
-        /// The column goes in the base's fourth argument, and all the others are 0.
+        /// The column goes in the base's fourth argument; the doses are 0 and the other columns Nenhum.
         /// </summary>
         public ComandoFertilMotorHidraulico(TaxaVariadaColuna taxaVariadaColunaP1) : base(0, 0, 0, taxaVariadaColunaP1,
-            0, 0)
+            TaxaVariadaColuna.Nenhum, TaxaVariadaColuna.Nenhum)
         {
         }
 
