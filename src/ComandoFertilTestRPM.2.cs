@@ -8,7 +8,6 @@ using Solribex.Maquina.Cadastro.DominioControlador.Mensagens;
 using Solribex.Maquina.Mensagens.ModuloCapacidade.Dispositivos.Dados;
 using Solribex.Maquina.Mensagens.ModuloControlador.DispositivosControlando.Dados;
 using Solribex.Mathematics.Model.Dimensions.Time; 
-using EnumProduto = Solribex.Maquina.Controladores.Mensagens.Fertil.EnumProduto;
 
 namespace Solribex.Maquina.Controladores.Mensagens.Fertil
 {

@@ -33,9 +33,9 @@ namespace Solribex.Maquina.Controladores.Mensagens.Fertil.Eventos
         {
             // Starts at zero speed with all three doses at 0.
             VelocidadeSimulada = new KilometrePerHour(0);
-            Dose1 = (0);
-            Dose2 = (0);
-            Dose3 = (0);
+            Dose1 = 0;
+            Dose2 = 0;
+            Dose3 = 0;
         }
 
         #endregion

@@ -43,8 +43,7 @@ namespace Solribex.Maquina.Controladores.Mensagens.Fertil.Eventos
             // Velocidade and Dose are read back as the unit types that GetObjectData writes.
             Velocidade = info.GetValue<KilometrePerHour>(nameof(Velocidade));
             Dose = info.GetValue<Kilogram>(nameof(Dose));
-            var enumProduto = info.GetByte(nameof(EnumProduto));
-            EnumProduto = (EnumProduto)enumProduto;
+            EnumProduto = (EnumProduto)info.GetByte(nameof(EnumProduto));
         }
 
         #endregion
